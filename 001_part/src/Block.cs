@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// The Block mini-game: Loader opens it with Init (also on Retry) and closes it with End.
+/// </summary>
+public class Block : MonoBehaviour
+{
+	public static int score;
+	public static int gameOver;
+	public static int coinsInit;
+
+	public static void Init()
+	{
+		Games.playerPos.localPosition = new Vector3(0, -300, 0);
+		Games.playerScale.localScale = new Vector3(0.5f, 0.5f, 0.5f);
+
+		Games.scoreLabel.text = "0";
+		score = 0;
+		gameOver = 0;
+
+		coinsInit = PlayerPrefs.GetInt("Coins");
+	}
+
+	public static void End()
+	{
+		Games.playerPos.localPosition = Games.initPos;
+		Games.playerScale.localScale = Games.initScale;
+	}
+}

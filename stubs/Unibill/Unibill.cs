@@ -1,0 +1,44 @@
+// Stand-in for the Unibill purchase service: the store is ready at once and every purchase answers
+// unpaid (onPurchaseFailed). Nothing here completes a purchase.
+using System;
+
+namespace Unibill
+{
+	public enum UnibillState { SUCCESS }
+
+	public class PurchasableItem
+	{
+		public PurchasableItem(string id) => Id = id;
+
+		public string Id { get; }
+	}
+
+	public class PurchaseEvent
+	{
+		public PurchaseEvent(PurchasableItem item) => PurchasedItem = item;
+
+		public PurchasableItem PurchasedItem { get; }
+	}
+
+	public class PurchaseFailedEvent
+	{
+		public PurchaseFailedEvent(PurchasableItem item) => PurchasedItem = item;
+
+		public PurchasableItem PurchasedItem { get; }
+	}
+
+	public static class Unibiller
+	{
+		public static event Action<UnibillState> onBillerReady;
+		public static event Action<PurchaseEvent> onPurchaseCompleteEvent;
+		public static event Action<PurchaseFailedEvent> onPurchaseFailed;
+
+		public static void Initialise() => onBillerReady?.Invoke(UnibillState.SUCCESS);
+
+		public static void initiatePurchase(string id)
+		{
+			Console.WriteLine("[billing] " + id + ": not paid");
+			onPurchaseFailed?.Invoke(new PurchaseFailedEvent(new PurchasableItem(id)));
+		}
+	}
+}
