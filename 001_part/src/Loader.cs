@@ -82,6 +82,8 @@ public class Loader : MonoBehaviour
         }
 
 		GoogleMobileAd.OnInterstitialLoaded += OnInterstisialsLoaded;
+        son = GetComponent<Son>();
+        audioMain = GameObject.Find("Music").GetComponent<AudioSource>();
 
 		// The "Choose" scene has none of the room objects, so only the shared popups below are
 		// looked up there. In the pet scenes every name must exist, otherwise GetComponent on a
@@ -128,8 +130,8 @@ public class Loader : MonoBehaviour
 			PlayerPrefs.SetInt("Ad", 0);
 			
 			// A sleeping pet opens on the bath room: Next() advances selection from 3 to 4, so the
-			// room panel is shown with the sleep music. audioMain is static and set at the end of
-			// Start, so this branch relies on a value left from an earlier scene load.
+			// room panel is shown with the sleep music. audioMain and son are looked up above, before
+			// this branch.
 			if (PlayerPrefs.GetInt("IsSleeping" + dogs) == 1)
 			{
 				selection = 3;
@@ -164,10 +166,8 @@ public class Loader : MonoBehaviour
         purchaseSuccess = GameObject.Find("Purchased Success").GetComponent<Transform>();
         purchaseCancel = GameObject.Find("Purchased Cancelled").GetComponent<Transform>();
         quit = GameObject.Find("Quit").GetComponent<Transform>();
-        son = GetComponent<Son>();
         video = GameObject.Find("Video").GetComponent<Transform>();
         audioPlus = GameObject.Find("Intro").GetComponent<AudioSource>();
-        audioMain = GameObject.Find("Music").GetComponent<AudioSource>();
         Sound();
     }
 
@@ -257,7 +257,7 @@ public class Loader : MonoBehaviour
         {
             tr.gameObject.SetActive(false);
         }
-        nom.text = PlayerPrefs.GetString("UserName");
+        nom.text = PlayerPrefs.GetString("UserName" + dogs);
     }
 
     public static void TutorialInGame()

@@ -133,9 +133,7 @@ public class Set_PlayerPrefs_BER : MonoBehaviour {
 			//Home
 			PlayerPrefs.SetInt("Home_BgBER", 1);
 			PlayerPrefs.SetInt("Home_BellBER", 1);
-			// This key ends in "BERBER", unlike "Home_BarrierInitBER" below. Any code that reads
-			// it must use this exact spelling.
-			PlayerPrefs.SetInt("Home_BarrierBERBER", 1);
+			PlayerPrefs.SetInt("Home_BarrierBER", 1);
 			PlayerPrefs.SetInt("Home_BoxBER", 1);
 			PlayerPrefs.SetInt("Home_CarpetBER", 1);
 			PlayerPrefs.SetInt("Home_HouseBER", 1);
@@ -157,8 +155,7 @@ public class Set_PlayerPrefs_BER : MonoBehaviour {
 
 			PlayerPrefs.SetInt("Home_BgColorBER", 4);
 			PlayerPrefs.SetInt("Home_BellColorBER", 6);
-			// This key also ends in "BERBER". Readers must use this exact key name.
-			PlayerPrefs.SetInt("Home_BarrierColorBERBER", 4);
+			PlayerPrefs.SetInt("Home_BarrierColorBER", 4);
 			PlayerPrefs.SetInt("Home_BoxColorBER", 2);
 			PlayerPrefs.SetInt("Home_CarpetColorBER", 3);
 			PlayerPrefs.SetInt("Home_HouseColorBER", 4);

@@ -124,8 +124,7 @@ public class Set_PlayerPrefs_BUL : MonoBehaviour {
 			//Home
 			PlayerPrefs.SetInt ("Home_BgBUL", 1);
 			PlayerPrefs.SetInt ("Home_BellBUL", 1);
-			// This key name ends in "BULBUL". Code that reads it must use exactly this string.
-			PlayerPrefs.SetInt ("Home_BarrierBULBUL", 1);
+			PlayerPrefs.SetInt ("Home_BarrierBUL", 1);
 			PlayerPrefs.SetInt ("Home_BoxBUL", 1);
 			PlayerPrefs.SetInt ("Home_CarpetBUL", 1);
 			PlayerPrefs.SetInt ("Home_HouseBUL", 1);
@@ -144,8 +143,7 @@ public class Set_PlayerPrefs_BUL : MonoBehaviour {
 			PlayerPrefs.SetInt ("Home_GroundInitBUL", 5);
 			PlayerPrefs.SetInt ("Home_BgColorBUL", 4);
 			PlayerPrefs.SetInt ("Home_BellColorBUL", 6);
-			// This key also ends in "BULBUL", unlike "Home_BarrierInitBUL" just above it.
-			PlayerPrefs.SetInt ("Home_BarrierColorBULBUL", 4);
+			PlayerPrefs.SetInt ("Home_BarrierColorBUL", 4);
 			PlayerPrefs.SetInt ("Home_BoxColorBUL", 2);
 			PlayerPrefs.SetInt ("Home_CarpetColorBUL", 3);
 			PlayerPrefs.SetInt ("Home_HouseColorBUL", 4);

@@ -131,10 +131,7 @@ public class Set_PlayerPrefs_IRI : MonoBehaviour {
 			// Default values of the character's decoration
 			PlayerPrefs.SetInt("Home_BgIRI", 1);		// bg unlocked
 			PlayerPrefs.SetInt("Home_BellIRI", 1);		// bell unlocked
-			// The key is spelled "Home_BarrierIRIIRI" (likewise "Home_BarrierColorIRIIRI" below),
-			// while the Init key is "Home_BarrierInitIRI". Readers must use exactly these strings
-			// or they will get the default 0 instead.
-			PlayerPrefs.SetInt("Home_BarrierIRIIRI", 1);// barrier unlocked
+			PlayerPrefs.SetInt("Home_BarrierIRI", 1);// barrier unlocked
 			PlayerPrefs.SetInt("Home_BoxIRI", 1);		// box unlocked
 			PlayerPrefs.SetInt("Home_CarpetIRI", 1);	// carpet unlocked
 			PlayerPrefs.SetInt("Home_HouseIRI", 1);		// house unlocked
@@ -157,7 +154,7 @@ public class Set_PlayerPrefs_IRI : MonoBehaviour {
 			// number.
 			PlayerPrefs.SetInt("Home_BgColorIRI", 4);	// bg blue
 			PlayerPrefs.SetInt("Home_BellColorIRI", 6);	// bell red
-			PlayerPrefs.SetInt("Home_BarrierColorIRIIRI", 4);// barrier blue
+			PlayerPrefs.SetInt("Home_BarrierColorIRI", 4);// barrier blue
 			PlayerPrefs.SetInt("Home_BoxColorIRI", 2);	// box white
 			PlayerPrefs.SetInt("Home_CarpetColorIRI", 3);// carpet light-blue
 			PlayerPrefs.SetInt("Home_HouseColorIRI", 4);// house blue

@@ -140,7 +140,7 @@ public class Set_PlayerPrefs_LAB : MonoBehaviour {
 			// Home furnishing slots each start at 1. Their Init and Color values are set below.
 			PlayerPrefs.SetInt("Home_BgLAB",1);
 			PlayerPrefs.SetInt("Home_BellLAB",1);
-			PlayerPrefs.SetInt("Home_BarrierLABLAB",1);
+			PlayerPrefs.SetInt("Home_BarrierLAB",1);
 			PlayerPrefs.SetInt("Home_BoxLAB",1);
 			PlayerPrefs.SetInt("Home_CarpetLAB",1);
 			PlayerPrefs.SetInt("Home_HouseLAB",1);
@@ -164,7 +164,7 @@ public class Set_PlayerPrefs_LAB : MonoBehaviour {
 			// for example Bell 7 -> 6 and Box 3 -> 2.
 			PlayerPrefs.SetInt("Home_BgColorLAB",4);
 			PlayerPrefs.SetInt("Home_BellColorLAB",6);
-			PlayerPrefs.SetInt("Home_BarrierColorLABLAB",4);
+			PlayerPrefs.SetInt("Home_BarrierColorLAB",4);
 			PlayerPrefs.SetInt("Home_BoxColorLAB",2);
 			PlayerPrefs.SetInt("Home_CarpetColorLAB",3);
 			PlayerPrefs.SetInt("Home_HouseColorLAB",4);
