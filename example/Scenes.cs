@@ -384,11 +384,11 @@ public static class Scenes
 		food.lifeBonus = Table(0, i => life[i / 5], potionLife);
 		food.joyBonus = Table(0, i => joy[i / 5], potionJoy);
 		food.energyBonus = Table(0, i => energy[i / 5], potionEnergy);
-		string[] names = { "meals", "fruits", "candies", "veggies", "drinks" };
-		foreach (string name in names)
+		(string name, string item)[] names = { ("meals", "Meal"), ("fruits", "Fruit"), ("candies", "Candy"), ("veggies", "Veggie"), ("drinks", "Drink") };
+		foreach ((string name, string item) in names)
 		{
 			GameObject selection = Obj("Selection - " + name);
-			Fill(name switch
+			Fill(item, name switch
 			{
 				"meals" => selection.AddComponent<Market_Meals>(),
 				"fruits" => selection.AddComponent<Market_Fruits>(),
@@ -397,7 +397,7 @@ public static class Scenes
 				_ => selection.AddComponent<Market_Drinks>(),
 			}, 6, i => 5 + 5 * i, i => name == "fruits" ? 1 : 1 + i);
 		}
-		Fill(Obj("Selection - medics").AddComponent<Medics>(), 8, i => 20 + 10 * i, i => 1);
+		Fill("Medicine", Obj("Selection - medics").AddComponent<Medics>(), 8, i => 10 + 5 * i, i => 1);
 
 		Clothes clothes = Obj("Custom Clothes").AddComponent<Clothes>();
 		clothes.gameObject.AddComponent<AudioSource>();
@@ -419,7 +419,7 @@ public static class Scenes
 			("Wings", g => g.AddComponent<Clothes_Wings>(), 43), ("Color", g => g.AddComponent<Clothes_Color>(), 8),
 			("Eyes", g => g.AddComponent<Clothes_Eyes>(), 29),
 		};
-		foreach (var item in wardrobe) Fill(item.add(Obj(item.name, clothes.gameObject)), item.length, price, unlock);
+		foreach (var item in wardrobe) Fill(item.name, item.add(Obj(item.name, clothes.gameObject)), item.length, price, unlock);
 		Clothes_Color colors = GameObject.Find("Color").GetComponent<Clothes_Color>();
 		colors.eyesSpecColor = Children(colors.gameObject, "Eyes color ", 7, false);
 
@@ -434,7 +434,7 @@ public static class Scenes
 		};
 		for (int i = 0; i < furniture.Length; i++)
 		{
-			Fill(furniture[i].add(Obj(furniture[i].name, i < 9 ? home.gameObject : room.gameObject)), 36, price, unlock);
+			Fill(furniture[i].name, furniture[i].add(Obj(furniture[i].name, i < 9 ? home.gameObject : room.gameObject)), 36, price, unlock);
 		}
 	}
 
@@ -443,18 +443,18 @@ public static class Scenes
 		new[] { nothing }.Concat(Enumerable.Range(0, 25).Select(food)).Concat(potions).ToArray();
 
 	/// <summary>Fills a shop's item array (objects or sprites, index 0 included) and its price and unlock tables.</summary>
-	static void Fill(Component shop, int length, Func<int, int> price, Func<int, int> unlock)
+	static void Fill(string item, Component shop, int length, Func<int, int> price, Func<int, int> unlock)
 	{
 		foreach (FieldInfo field in shop.GetType().GetFields())
 		{
 			if (field.Name == "eyesSpecColor") continue;
 			if (field.FieldType == typeof(GameObject[]) && field.GetValue(shop) == null)
 			{
-				field.SetValue(shop, Children(shop.gameObject, shop.name + " ", length, false));
+				field.SetValue(shop, Children(shop.gameObject, item + " ", length, false));
 			}
 			else if (field.FieldType == typeof(UISprite[]))
 			{
-				field.SetValue(shop, Enumerable.Range(0, length).Select(i => Widget<UISprite>(shop.name + " " + i.ToString("00"), shop.gameObject, false)).ToArray());
+				field.SetValue(shop, Enumerable.Range(0, length).Select(i => Widget<UISprite>(item + " " + i.ToString("00"), shop.gameObject, false)).ToArray());
 			}
 			else if (field.Name == "price") field.SetValue(shop, Enumerable.Range(0, length).Select(price).ToArray());
 			else if (field.Name == "unlock") field.SetValue(shop, Enumerable.Range(0, length).Select(unlock).ToArray());
