@@ -18,6 +18,9 @@ public static class Scenes
 		.Concat(new[] { "Candies", "Drinks", "Fruits", "Meals", "Veggies" }.SelectMany(c => Enumerable.Range(1, 5).Select(i => "Market_" + c + i)))
 		.Concat(Enumerable.Range(1, 7).Select(i => "Market_Medics" + i)).ToArray();
 
+	/// <summary>The pet's eyes, which the eyes shop shows from index 1 and the blinks from index 0.</summary>
+	static GameObject[] eyes;
+
 	/// <summary>The key the intro's name field saves the typed name under.</summary>
 	public static string NameKey { get; private set; }
 
@@ -189,7 +192,8 @@ public static class Scenes
 		anims.rightEye = socketR.transform;
 		anims.leftEyes = Children(socketL, "Eye L ", 28, true).Select(e => e.transform).ToArray();
 		anims.rightEyes = Children(socketR, "Eye R ", 28, true).Select(e => e.transform).ToArray();
-		anims.eyes = Children(body, "Eyes ", 28, false);
+		eyes = Children(body, "Eyes ", 29, false);
+		anims.eyes = eyes.Skip(1).ToArray();
 		anims.eyesBg = Children(body, "Eyes Bg ", 7, false);
 		anims.blink = Children(body, "Blink ", 7, false);
 		anims.sad = Children(body, "Sad ", 7, false);
@@ -417,7 +421,7 @@ public static class Scenes
 			("Hat", g => g.AddComponent<Clothes_Hat>(), 50), ("Horn", g => g.AddComponent<Clothes_Horn>(), 43),
 			("Lashes", g => g.AddComponent<Clothes_Lashes>(), 43), ("Neck", g => g.AddComponent<Clothes_Neck>(), 43),
 			("Wings", g => g.AddComponent<Clothes_Wings>(), 43), ("Color", g => g.AddComponent<Clothes_Color>(), 8),
-			("Eyes", g => g.AddComponent<Clothes_Eyes>(), 29),
+			("Eyes", g => { Clothes_Eyes shop = g.AddComponent<Clothes_Eyes>(); shop.eyes = eyes; return shop; }, 29),
 		};
 		foreach (var item in wardrobe) Fill(item.name, item.add(Obj(item.name, clothes.gameObject)), item.length, price, unlock);
 		Clothes_Color colors = GameObject.Find("Color").GetComponent<Clothes_Color>();
