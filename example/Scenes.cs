@@ -73,7 +73,7 @@ public static class Scenes
 		PetBody(level, mini, anims);
 		Screens(mini);
 		Popups(mini, daily);
-		main.tutoriels = Children(Obj("Tutorial - main", Panel("Tutorial")), "Tutorial page ", 12, false);
+		main.tutoriels = Children(Obj("Tutorial - main", Panel("Tutorial"), false), "Tutorial page ", 12, false);
 		foreach (GameObject page in main.tutoriels) page.AddComponent<UILabel>().text = page.name;
 		MiniGames();
 		Shops();
