@@ -21,12 +21,12 @@ public static class Player
 	/// <summary>One action, then one second of frames.</summary>
 	public static void Act(string action)
 	{
-		string[] words = action.Split(' ', 2);
+		string[] words = action.Split(new[] { ' ', '|' }, 2);
 		string rest = words.Length > 1 ? words[1] : "";
 		switch (words[0])
 		{
 			case "wait": Host.Run(float.Parse(rest, CultureInfo.InvariantCulture)); return;
-			case "type": PlayerPrefs.SetString(Scenes.NameKey, rest); break;
+			case "type": PlayerPrefs.SetString(Scenes.NameKey, rest.Replace('|', ' ')); break;
 			case "key": Host.PressKey(Enum.Parse<KeyCode>(rest)); break;
 			case "touch": Touch(rest); break;
 			case "mouse": Input.mousePosition = Vector(rest); break;
@@ -36,15 +36,18 @@ public static class Player
 		Host.Run(1f);
 	}
 
+	/// <summary>An action's words: apart by "|" where it has one, else by spaces.</summary>
+	static string[] Words(string text) => text.Split(text.Contains('|') ? '|' : ' ');
+
 	static Vector3 Vector(string text)
 	{
-		float[] v = text.Split(' ').Select(s => float.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+		float[] v = Words(text).Select(s => float.Parse(s, CultureInfo.InvariantCulture)).ToArray();
 		return new Vector3(v[0], v.Length > 1 ? v[1] : 0, 0);
 	}
 
 	static void Touch(string names)
 	{
-		GameObject[] both = names.Split(' ').Select(Find).ToArray();
+		GameObject[] both = Words(names).Select(Find).ToArray();
 		Host.Touch(both[0], both[1]);
 	}
 

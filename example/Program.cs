@@ -19,7 +19,7 @@ static class Program
 			string action = actions[i];
 			if (Words.TryGetValue(action, out int count))
 			{
-				action = string.Join(" ", actions.Skip(i).Take(count + 1));
+				action = string.Join("|", actions.Skip(i).Take(count + 1));
 				i += count;
 			}
 			Console.WriteLine("> " + action);

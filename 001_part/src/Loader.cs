@@ -855,7 +855,7 @@ public class Loader : MonoBehaviour
 		Ads();
         audioMain.clip = son.music;
         audioMain.Play();
-        if (PlayerPrefs.GetInt("Gift") == 1)
+        if (PlayerPrefs.GetInt("Gift" + dogs) == 1)
         {
             miniGames.gift.enabled = true;
         }
