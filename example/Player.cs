@@ -91,7 +91,7 @@ public static class Player
 			{
 				if (c is UILabel label && label.enabled) lines.Add(go.name + ": " + label.text);
 				else if (c is UIBasicSprite sprite && sprite.enabled && sprite.fillAmount < 1f) lines.Add(go.name + ": " + Math.Round(sprite.fillAmount * 100) + "%");
-				else if (c is AudioSource audio && audio.isPlaying) lines.Add(go.name + " plays " + audio.clip.name);
+				else if (c is AudioSource audio && audio.isPlaying) lines.Add(go.name + " plays " + audio.clip.name + (audio.mute || AudioListener.pause ? " (muted)" : ""));
 			}
 		}
 		return lines;

@@ -72,7 +72,7 @@ public static class Scenes
 		Hud();
 		PetBody(level, mini, anims);
 		Screens(mini);
-		Popups(mini, daily);
+		Popups(main, mini, daily);
 		main.tutoriels = Children(Obj("Tutorial - main", Panel("Tutorial"), false), "Tutorial page ", 12, false);
 		foreach (GameObject page in main.tutoriels) page.AddComponent<UILabel>().text = page.name;
 		MiniGames();
@@ -249,7 +249,7 @@ public static class Scenes
 		Widget<UI2DSprite>("Sprite - lamp", room, false);
 	}
 
-	static void Popups(Mini_Games mini, Daily_Challenge daily)
+	static void Popups(Loader main, Mini_Games mini, Daily_Challenge daily)
 	{
 		GameObject dailyPanel = Panel("Daily");
 		Label("Label - challenge", "", dailyPanel, false);
@@ -273,8 +273,8 @@ public static class Scenes
 		GameObject game = Panel("Game");
 		foreach (string name in new[] { "Tap", "Flap", "Block", "Climb", "Jump", "Memo", "Race", "Ninja" }) Label("Label - " + name + " score", "0", game, false);
 		GameObject menu = Panel("Menu");
-		Obj("Button - mute Bg", menu, false).AddComponent<UIToggle>();
-		Obj("Button - muteMusic Bg", menu, false).AddComponent<UIToggle>();
+		Obj("Button - mute Bg", menu, false).AddComponent<UIToggle>().onChange = main.Mute;
+		Obj("Button - muteMusic Bg", menu, false).AddComponent<UIToggle>().onChange = main.MuteMusic;
 		Label("Pause - main", "Pause", Panel("Pause"), false);
 		GameObject picture = Panel("Picture");
 		Widget<UITexture>("Sprite - picture", picture, true, false);

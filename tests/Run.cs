@@ -9,8 +9,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// A new run of the app for each test: a fresh save file, the game's statics as a new process has
-/// them, a fixed random seed, then the scene through the example's builders and player.
+/// A new run of the app for each test: a fresh save file, the statics of the game and its stand-ins
+/// as a new process has them, a fixed random seed, then the scene through the example's builders
+/// and player.
 /// </summary>
 static class Run
 {
@@ -26,7 +27,7 @@ static class Run
 	/// <summary>The app started again on the same save.</summary>
 	public static void Again(string scene, int seed = 1)
 	{
-		IEnumerable<FieldInfo> fields = typeof(Loader).Assembly.GetTypes()
+		IEnumerable<FieldInfo> fields = typeof(Loader).Assembly.GetTypes().Concat(typeof(GoogleMobileAd).Assembly.GetTypes())
 			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 			.Where(f => !f.IsLiteral && !f.IsInitOnly);
 		if (statics == null) statics = fields.ToDictionary(f => f, f => f.GetValue(null));
