@@ -30,7 +30,9 @@ namespace Unibill
 	public static class Unibiller
 	{
 		public static event Action<UnibillState> onBillerReady;
+#pragma warning disable CS0067 // raised by nothing here: only a test's own call completes a purchase
 		public static event Action<PurchaseEvent> onPurchaseCompleteEvent;
+#pragma warning restore CS0067
 		public static event Action<PurchaseFailedEvent> onPurchaseFailed;
 
 		public static void Initialise() => onBillerReady?.Invoke(UnibillState.SUCCESS);
