@@ -311,7 +311,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a method by name, private ones too, as the engine finds its messages.</summary>
-		public static void Call(object target, string name, params object[] args)
+		internal static void Call(object target, string name, params object[] args)
 		{
 			Type type = target.GetType();
 			var key = (type, name, args.Length);

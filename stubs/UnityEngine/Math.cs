@@ -14,12 +14,9 @@ namespace UnityEngine
 			this.y = y;
 		}
 
-		public static Vector2 zero => new Vector2(0, 0);
-
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
 		public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
-		public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
 		public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
 		public static bool operator ==(Vector2 a, Vector2 b) => a.x == b.x && a.y == b.y;
 		public static bool operator !=(Vector2 a, Vector2 b) => !(a == b);
@@ -31,8 +28,6 @@ namespace UnityEngine
 			t = Mathf.Clamp01(t);
 			return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
 		}
-
-		public override string ToString() => "(" + x.ToString("F2") + ", " + y.ToString("F2") + ")";
 	}
 
 	public struct Vector3
@@ -88,8 +83,6 @@ namespace UnityEngine
 			currentVelocity = new Vector3(vx, vy, vz);
 			return result;
 		}
-
-		public override string ToString() => "(" + x.ToString("F1") + ", " + y.ToString("F1") + ", " + z.ToString("F1") + ")";
 	}
 
 	public struct Quaternion

@@ -135,8 +135,6 @@ namespace UnityEngine
 			return angle < 0 ? angle + 360f : angle;
 		}
 
-		public int childCount => children.Count;
-
 		public Transform FindChild(string childName) => children.Find(c => c.name == childName);
 
 		public IEnumerator GetEnumerator() => new List<Transform>(children).GetEnumerator();
@@ -145,7 +143,6 @@ namespace UnityEngine
 	public class Behaviour : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
 	}
 
 	public class Coroutine
