@@ -21,7 +21,7 @@ public static class Scenes
 	/// <summary>The pet's eyes, which the eyes shop shows from index 1 and the blinks from index 0.</summary>
 	static GameObject[] eyes;
 
-	/// <summary>The key the intro's name field saves the typed name under.</summary>
+	/// <summary>The key the intro's name field saves the typed name under; its label shows it at load.</summary>
 	public static string NameKey { get; private set; }
 
 	public static void Register()
@@ -154,7 +154,7 @@ public static class Scenes
 
 	static void Hud()
 	{
-		Label("Label - name", "");
+		Label("Label - name", PlayerPrefs.GetString(NameKey));
 		Label("Label - level", "1");
 		Widget<UISprite>("Sprite - Level");
 		foreach (string need in new[] { "Joy", "Food", "Life", "Energy" })

@@ -73,6 +73,7 @@ public class SelectionTests
 		Application.Quit();
 		Run.Again("LAB");
 		Assert.Null(GameObject.Find("Intro - main"));
+		Assert.Equal("Rex", Run.Text("Label - name"));
 	}
 
 	[Fact]
