@@ -268,7 +268,7 @@ public static class Scenes
 		}
 		daily.stickerLock = new int[12];
 		Widget<UILabel>("Label - stickers new", album, false).text = "New!";
-		Label("Label - tutoCard", "Find the card each day to win a sticker", Obj("Sprite - tutoCard", stickers, false), false);
+		Label("Label - tutoCard", "Find the card each day to win a sticker", Obj("Sprite - tutoCard"), false);
 
 		GameObject game = Panel("Game");
 		foreach (string name in new[] { "Tap", "Flap", "Block", "Climb", "Jump", "Memo", "Race", "Ninja" }) Label("Label - " + name + " score", "0", game, false);

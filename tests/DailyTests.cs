@@ -79,9 +79,11 @@ public class DailyTests
 		Run.Act("Loader.Tutorial");
 		Assert.False(Shown("Tutorial - main"));
 		Assert.Equal(1f, Time.timeScale);
-		Run.Act("Loader.TutorialInGame");
+		PlayerPrefs.SetInt("TutoCard", 1);
+		Run.Act("Loader.Tutorial", "Loader.TutorialInGame");
 		Assert.True(Shown("Tutorial - main"));
 		Run.Act("Loader.TutorialInGameQuit");
-		Assert.False(Shown("Tutorial - main"));
+		Assert.False(Shown("Tutorial - main") || Shown("Label - tutoCard"));
+		Assert.Equal(1f, Time.timeScale);
 	}
 }
