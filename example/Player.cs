@@ -81,19 +81,27 @@ public static class Player
 		}
 	}
 
-	/// <summary>What the screen shows: labels, bars below full and the sounds that play.</summary>
+	/// <summary>The screens and backgrounds that Loader moves to its visible position, (0, 0).</summary>
+	static readonly string[] Views = { "Menu - house", "Menu - game", "Menu - kitchen", "Menu - bath", "Menu - room", "Custom Home", "Custom Room" };
+
+	/// <summary>What the screen shows: the screens in view, labels, toggles, bars below full, the sounds
+	/// that play and what GUI drew.</summary>
 	public static List<string> Screen()
 	{
 		List<string> lines = new List<string>();
+		string[] inView = Views.Where(n => GameObject.Find(n)?.transform.localPosition == Vector3.zero).ToArray();
+		if (inView.Length > 0) lines.Add("in view: " + string.Join(", ", inView));
 		foreach (GameObject go in Host.Objects.Where(g => g.activeInHierarchy))
 		{
 			foreach (Component c in go.GetComponents<Component>())
 			{
 				if (c is UILabel label && label.enabled) lines.Add(go.name + ": " + label.text);
+				else if (c is UIToggle toggle) lines.Add(go.name + ": " + (toggle.value ? "on" : "off"));
 				else if (c is UIBasicSprite sprite && sprite.enabled && sprite.fillAmount < 1f) lines.Add(go.name + ": " + Math.Round(sprite.fillAmount * 100) + "%");
 				else if (c is AudioSource audio && audio.isPlaying) lines.Add(go.name + " plays " + audio.clip.name + (audio.mute || AudioListener.pause ? " (muted)" : ""));
 			}
 		}
+		foreach ((Texture texture, Rect rect) in Host.Drawn) lines.Add("drawn: " + texture.name + " at " + rect.x + ", " + rect.y);
 		return lines;
 	}
 }

@@ -227,7 +227,9 @@ public static class Scenes
 		{
 			UISprite poo = Widget<UISprite>("Sprite - poo 0" + i, house, false);
 			poo.gameObject.AddComponent<Animation>();
-			poo.gameObject.AddComponent<AudioSource>().loop = true;
+			AudioSource buzz = poo.gameObject.AddComponent<AudioSource>();
+			buzz.clip = AudioClip.Create("buzz");
+			buzz.loop = true;
 			Widget<UISprite>("Sprite - fly 0" + i, house, false);
 		}
 		Widget<UISprite>("Sprite - gift", house, false).gameObject.AddComponent<Animation>();
@@ -345,7 +347,7 @@ public static class Scenes
 		far.AddComponent<Ninja_TriggerEnd>();
 		GameObject position = Obj("Position", ninja, false);
 		GameObject island1 = Obj("Sprite - ilot01", position);
-		Obj("Sprite - ilot01 End", island1).AddComponent<Collider2D>().isTrigger = true;
+		Widget<Collider2D>("Sprite - ilot01 End", island1, false).isTrigger = true;
 		GameObject island2 = Obj("Sprite - ilot02", position);
 		island2.AddComponent<Collider2D>();
 		Obj("Sprite - ilot02 End", island2).AddComponent<Collider2D>().isTrigger = true;
@@ -409,6 +411,7 @@ public static class Scenes
 		Home home = Obj("Custom Home").AddComponent<Home>();
 		home.home = Enumerable.Range(0, 10).Select(i => Widget<UISprite>("Tab home " + i.ToString("00"), home.gameObject, false)).ToArray();
 		Room room = Obj("Custom Room").AddComponent<Room>();
+		room.transform.localPosition = new Vector3(800, 0, 0);
 		room.room = Enumerable.Range(0, 9).Select(i => Widget<UISprite>("Tab room " + i.ToString("00"), room.gameObject, false)).ToArray();
 
 		Func<int, int> price = i => 10 + 10 * ((i - 1) / 7);

@@ -80,6 +80,7 @@ public class CareTests
 		Run.Act("wait 60");
 		int poo = Enumerable.Range(1, 3).Single(i => Run.Get<UISprite>("Sprite - poo 0" + i).enabled);
 		Assert.True(Run.Get<UISprite>("Sprite - fly 0" + poo).enabled);
+		Assert.Contains("Sprite - poo 0" + poo + " plays buzz", Player.Screen());
 		Run.Act("Mini_Games.Poo0" + poo + "Invisible");
 		Assert.False(Run.Get<UISprite>("Sprite - poo 0" + poo).enabled);
 		Assert.Equal(28, Run.Coins);
@@ -222,7 +223,9 @@ public class CareTests
 		Assert.Equal(1080, picture.width);
 		Assert.Equal(1422, picture.height);
 		Assert.False(Shown("Frame"));
-		Run.Act("Mini_Games.PostFBScreenshot", "Loader.PictureQuit");
+		Run.Act("Mini_Games.PostFBScreenshot");
+		Assert.True(picture == null);
+		Run.Act("Loader.PictureQuit");
 		Assert.False(Shown("Sprite - picture"));
 	}
 }

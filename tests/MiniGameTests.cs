@@ -83,10 +83,13 @@ public class MiniGameTests
 	public void ANinjaLandingPaysAndAMissEndsTheRun()
 	{
 		Run.Fresh("LAB");
-		Run.Act("Loader.Ninjy", "Ninja.Press");
+		Run.Act("Loader.Ninjy");
+		Touch("Player", "Sprite - ilot01 End");
+		Assert.Equal(25, Run.Coins);
+		Run.Act("Ninja.Press");
 		Assert.InRange(Run.Get<Transform>("Stick").localScale.y, 2f, 2.3f);
-		Touch("Stick - trigger", "Sprite - ilot02");
 		Touch("Stick - trigger End", "Sprite - ilot02");
+		Touch("Stick - trigger", "Sprite - ilot02");
 		Run.Act("Ninja.Release");
 		Touch("Player", "Sprite - ilot02 End");
 		Touch("Player", "Sprite - ilot01 End");

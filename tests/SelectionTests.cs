@@ -80,6 +80,7 @@ public class SelectionTests
 	public void NextAndPreviousCycleTheFiveScreensBothWays()
 	{
 		Run.Fresh("LAB");
+		Assert.Contains("in view: Menu - house, Custom Home", Player.Screen());
 		string[] screens = { "Menu - house", "Menu - game", "Menu - kitchen", "Menu - bath", "Menu - room" };
 		Action<int, string> shows = (screen, background) =>
 		{

@@ -5,20 +5,12 @@ using UnityEngine;
 /// </summary>
 public class Climb : MonoBehaviour
 {
-	public static int score;
-	public static int gameOver;
-	public static int coinsInit;
-
 	public static void Init()
 	{
 		Games.playerPos.localPosition = new Vector3(0, -400, 0);
 		Games.playerScale.localScale = new Vector3(0.4f, 0.4f, 0.4f);
 
 		Games.scoreLabel.text = "0";
-		score = 0;
-		gameOver = 0;
-
-		coinsInit = PlayerPrefs.GetInt("Coins");
 	}
 
 	public static void End()

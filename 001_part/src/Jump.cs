@@ -5,9 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Jump : MonoBehaviour
 {
-	public static int score;
 	public static int gameOver;
-	public static int coinsInit;
 
 	public static void Init()
 	{
@@ -15,10 +13,7 @@ public class Jump : MonoBehaviour
 		Games.playerScale.localScale = new Vector3(0.4f, 0.4f, 0.4f);
 
 		Games.scoreLabel.text = "0";
-		score = 0;
 		gameOver = 0;
-
-		coinsInit = PlayerPrefs.GetInt("Coins");
 	}
 
 	public static void End()

@@ -22,6 +22,15 @@ namespace UnityEngine
 		}
 
 		public override string ToString() => name + " (" + GetType().FullName + ")";
+
+		/// <summary>A destroyed object compares equal to null, as the engine's does.</summary>
+		public static bool operator ==(Object a, Object b) => ReferenceEquals(a, b) || (a is null ? b.destroyed : b is null && a.destroyed);
+
+		public static bool operator !=(Object a, Object b) => !(a == b);
+
+		public override bool Equals(object other) => other is Object o ? this == o : other == null && destroyed;
+
+		public override int GetHashCode() => base.GetHashCode();
 	}
 
 	public sealed class GameObject : Object
