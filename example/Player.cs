@@ -1,5 +1,5 @@
 // Plays the game as a player would: taps on buttons wired to a script's method, waits, typing the
-// pet's name, the back key, contacts, pointer and tilt; then prints what the screen shows.
+// pet's name, the back key, contacts, pointer, tilt and a pause; then prints what the screen shows.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,6 +31,7 @@ public static class Player
 			case "touch": Touch(rest); break;
 			case "mouse": Input.mousePosition = Vector(rest); break;
 			case "tilt": Input.acceleration = Vector(rest); break;
+			case "pause": Host.Pause(); break;
 			default: Tap(action); break;
 		}
 		Host.Run(1f);

@@ -154,6 +154,6 @@ public class AppTests
 		Run.Act("mouse 100 200");
 		(Texture texture, Rect rect) = Assert.Single(Host.Drawn);
 		Assert.Equal("cursor", texture.name);
-		Assert.Equal(new[] { 104f, 1734f, 32f, 32f }, new[] { rect.x, rect.y, rect.width, rect.height });
+		Assert.Equal(new[] { 94f, 1719f, 32f, 32f }, new[] { rect.x, rect.y, rect.width, rect.height });
 	}
 }

@@ -39,6 +39,10 @@ public class MiniGameTests
 		Assert.Equal("3", Run.Text("Label - score"));
 		Assert.Equal("55", Run.Text("Label - timer"));
 		Assert.True(Run.Get<ParticleSystem>("Particle Pipe 03").IsAlive());
+		Animation[] pipes = Run.Get<Tap_Timer>("Tap Loader").pipes;
+		foreach (Animation pipe in pipes) pipe.transform.FindChild("button - pipe 1").GetComponent<Animation>().Play();
+		Host.Run(1.5f);
+		Assert.Contains(pipes, pipe => pipe.transform.Cast<Transform>().Any(button => button.GetComponent<Animation>()?.isPlaying == true));
 		for (int i = 0; i < 11; i++) Player.Tap("Pipe 04/button - pipe 4:Tap_Buttons.Malus");
 		Run.Act("wait 1");
 		Assert.True(Shown("Game over - main"));

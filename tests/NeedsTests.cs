@@ -24,7 +24,7 @@ public class NeedsTests
 	}
 
 	[Fact]
-	public void TimeAwayIsAppliedAtLoadBothWays()
+	public void TimeAwayIsAppliedAtLoadBothWaysAndNotAgainOnResume()
 	{
 		Run.Fresh("LAB");
 		PlayerPrefs.SetFloat("BarEnergyLAB", 0.5f);
@@ -36,6 +36,9 @@ public class NeedsTests
 		Run.Again("LAB");
 		Assert.InRange(Bar("Energy"), 0.74f, 0.78f);
 		Assert.InRange(Bar("Joy"), 0.2f, 0.26f);
+		float joy = Bar("Joy");
+		Run.Act("pause", "wait 10");
+		Assert.InRange(joy - Bar("Joy"), 0.1f, 0.2f);
 	}
 
 	[Fact]

@@ -89,12 +89,17 @@ public class ShopTests
 	[InlineData("BER")]
 	[InlineData("BUL")]
 	[InlineData("IRI")]
-	public void TheBarrierShopOpensOnTheSavedColour(string pet)
+	public void TheBarrierAndColourShopsOpenOnTheWornItemAsOwned(string pet)
 	{
 		Run.Fresh(pet);
 		Open("Home", -2);
 		Assert.True(Run.Get<UISprite>("Barrier 05").enabled);
 		Assert.True(Marked("green") && !Marked("white"));
+		Assert.True(Run.Get<UISprite>("Sprite - on").enabled);
+		Run.Act("Loader.CustomQuit");
+		Open("Clothes", -2);
+		Assert.True(Marked("blue"));
+		Assert.Equal("0", Run.Text("Label - price Custom"));
 		Assert.True(Run.Get<UISprite>("Sprite - on").enabled);
 	}
 

@@ -81,10 +81,13 @@ public class Animations : MonoBehaviour
         // elsewhere.
         if (!anim.IsPlaying("Pet_random0" + animRandom))
         {
-            // Clearing the clip here means BlinkEnd sees null for a sleeping pet and starts the
-            // looped sleep sound again.
-            Loader.audioPlayer.clip = null;
-            Loader.audioPlayer.loop = false;
+            // The clip is cleared only for an awake pet, so a sleeping pet's looped sleep sound
+            // plays on and an awake pet's stops.
+            if (PlayerPrefs.GetInt("IsSleeping" + Loader.dogs) == 0)
+            {
+                Loader.audioPlayer.clip = null;
+                Loader.audioPlayer.loop = false;
+            }
 
             colorNow = Clothes_Color.color;
             eyesNow = Clothes_Eyes.clothes_EyesOrder - 1;
@@ -272,7 +275,7 @@ public class Animations : MonoBehaviour
 					GameObject.Find("Tail_animation").GetComponent<Animation>().CrossFade("Sad_Tail");
 					GameObject.Find("Ear_R_animation").GetComponent<Animation>().CrossFade("Sad_EarR" + Loader.dogs);
                     GameObject.Find("Ear_L_animation").GetComponent<Animation>().CrossFade("Sad_EarL" + Loader.dogs);
-					GameObject.Find("Tail_animation").GetComponent<Animation>().CrossFade("Neutral_Tail");
+					GameObject.Find("Tail_animation").GetComponent<Animation>().CrossFade("Sad_Tail");
 					GameObject.Find("Tongue").GetComponent<Animation>().CrossFade("Neutral_Tongue");
 					GameObject.Find("FOOT_R_blue_01").GetComponent<Animation>().CrossFade("Sad_FootR");
 					GameObject.Find("FOOT_L_blue_01").GetComponent<Animation>().CrossFade("Sad_FootL");
@@ -564,7 +567,7 @@ public class Animations : MonoBehaviour
         {
 
             anim.CrossFade("Pet_bath", 0);
-            anim.CrossFade("Pet_bath", 0);
+            animShadow.CrossFade("Shadow_bath", 0);
 
             if (GameObject.Find("Head_01") != null)
             {

@@ -128,10 +128,16 @@ public class Besoins_Manager : MonoBehaviour {
     }
 	
 	private void OnApplicationPause(bool paused) {
-        if (!paused)
+        if (paused)
         {
-			// Running Start again on resume re-applies TimeDiff and stacks a second set of
-			// InvokeRepeating ticks on the ones already running.
+			PlayerPrefs.SetString("sysString" + Loader.dogs, System.DateTime.Now.ToBinary().ToString());
+        }
+        else
+        {
+			// Start applies the time spent paused as TimeDiff and sets the ticks up again, so the
+			// running ones are cancelled first.
+			CancelInvoke();
+			PlayerPrefs.SetFloat("TimeDiff" + Loader.dogs, (float)(System.DateTime.Now - System.DateTime.FromBinary(long.Parse(PlayerPrefs.GetString("sysString" + Loader.dogs)))).TotalSeconds);
 			Start();
         }
     }

@@ -32,8 +32,7 @@ public class Clothes_Color : MonoBehaviour {
 		// Equipped eye indices 15 to 21 hide the extra eye colour layer; any other eye choice
 		// shows it.
 		if (initEyes >= 15 && initEyes <= 21) {
-			// Only the layer at the current colour index is toggled; layers for other colours keep
-			// their last state.
+			// Only the layer at the current colour index is toggled here; Show hides the others.
 			eyesSpecColor[color].SetActive(false);
 		} else {
 			eyesSpecColor[color].SetActive(true);
@@ -196,7 +195,8 @@ public class Clothes_Color : MonoBehaviour {
 		Custom.unlock.text = unlock[clothes_ColorBodyOrder].ToString();
 		
 		// initEyes is read only in Init, so an eye change takes effect here only after Init runs
-		// again.
+		// again. The layers of the other colours are hidden first.
+		foreach (GameObject layer in eyesSpecColor) layer.SetActive(false);
 		if (initEyes >= 15 && initEyes <= 21) {
 			eyesSpecColor[color].SetActive(false);
 		} else {

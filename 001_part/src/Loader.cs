@@ -314,8 +314,9 @@ public class Loader : MonoBehaviour
 
     /// <summary>
     /// Steps through the tutoriels pages with time frozen. tuto starts at -1, so the first call
-    /// shows page 0. At 12 the panel closes, time resumes and tuto resets to 0. Clamp keeps the
-    /// hide index at 0 on the first call. tutoriels must hold at least 12 entries.
+    /// shows page 0. At 12 the panel closes, the last page is hidden, time resumes and tuto resets
+    /// to -1, so the next run starts at page 0 again. Clamp keeps the hide index at 0 on the first
+    /// call. tutoriels must hold at least 12 entries.
     /// </summary>
     public void Tutorial()
     {
@@ -332,7 +333,9 @@ public class Loader : MonoBehaviour
             {
                 tr.gameObject.SetActive(false);
             }
-            tuto = 0;
+            tutoriels[11].SetActive(false);
+            tuto = -1;
+            return;
         }
         tutoriels[Mathf.Clamp(tuto - 1, 0, 12)].SetActive(false);
         tutoriels[tuto].SetActive(true);
@@ -1103,8 +1106,9 @@ public class Loader : MonoBehaviour
 
     /// <summary>
     /// Escape always opens the quit prompt. If time is already frozen by an open mini-game (pause,
-    /// tutorial) and the prompt is not already up, pauseTime records that, so QuitMenuQuit leaves
-    /// the game frozen instead of resuming it. In every other case Escape freezes time itself.
+    /// tutorial) or by the main or card tutorial, and the prompt is not already up, pauseTime
+    /// records that, so QuitMenuQuit leaves the game frozen instead of resuming it. In every other
+    /// case Escape freezes time itself.
     /// </summary>
     void Update()
     {
@@ -1112,7 +1116,7 @@ public class Loader : MonoBehaviour
         {
             if (Time.timeScale == 0.0f && GameObject.Find("Quit - main") == null)
             {
-                if (tapQuit == 1 || blockQuit == 1 || climbQuit == 1 || flappyQuit == 1 || memoQuit == 1 || jumpQuit == 1 || raceQuit == 1 || ninjaQuit == 1)
+                if (tapQuit == 1 || blockQuit == 1 || climbQuit == 1 || flappyQuit == 1 || memoQuit == 1 || jumpQuit == 1 || raceQuit == 1 || ninjaQuit == 1 || GameObject.Find("Tutorial - main") != null)
                 {
                     pauseTime = 1;
                 }

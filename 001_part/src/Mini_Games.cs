@@ -973,6 +973,7 @@ public class Mini_Games : MonoBehaviour
         // divided by 1.35; for example a 1920 pixel screen gives a 1422 pixel tall image starting
         // at y 240.
         int height = (int)(Screen.height / 1.35f);
+        Destroy(picture);
         picture = new Texture2D(width, height, TextureFormat.RGB24, false);
         picture.ReadPixels(new Rect(0, (int)(Screen.height / 8), width, height), 0, 0);
         picture.Apply();

@@ -563,7 +563,7 @@ public class Set_PlayerPrefs : MonoBehaviour {
 		PlayerPrefs.SetInt("Room_Light32",0);
 		PlayerPrefs.SetInt("Room_Light33",0);
 		PlayerPrefs.SetInt("Room_Light34",0);
-		PlayerPrefs.SetInt("Home_Light35",0);
+		PlayerPrefs.SetInt("Room_Light35",0);
 
 			//Fentres
 
@@ -601,8 +601,8 @@ public class Set_PlayerPrefs : MonoBehaviour {
 		PlayerPrefs.SetInt("Room_Window31",0);
 		PlayerPrefs.SetInt("Room_Window32",0);
 		PlayerPrefs.SetInt("Room_Window33",0);
-		PlayerPrefs.SetInt("Home_Window34",0);
-		PlayerPrefs.SetInt("Home_Window35",0);
+		PlayerPrefs.SetInt("Room_Window34",0);
+		PlayerPrefs.SetInt("Room_Window35",0);
 
 			//Tl
 
@@ -680,8 +680,8 @@ public class Set_PlayerPrefs : MonoBehaviour {
 		PlayerPrefs.SetInt("Room_Kitchen31",0);
 		PlayerPrefs.SetInt("Room_Kitchen32",0);
 		PlayerPrefs.SetInt("Room_Kitchen33",0);
-		PlayerPrefs.SetInt("Home_Kitchen34",0);
-		PlayerPrefs.SetInt("Home_Kitchen35",0);
+		PlayerPrefs.SetInt("Room_Kitchen34",0);
+		PlayerPrefs.SetInt("Room_Kitchen35",0);
 
 			//Carpet Home
 
@@ -720,8 +720,8 @@ public class Set_PlayerPrefs : MonoBehaviour {
 		PlayerPrefs.SetInt("Room_Carpet31",0);
 		PlayerPrefs.SetInt("Room_Carpet32",0);
 		PlayerPrefs.SetInt("Room_Carpet33",0);
-		PlayerPrefs.SetInt("Home_Carpet34",0);
-		PlayerPrefs.SetInt("Home_Carpet35",0);
+		PlayerPrefs.SetInt("Room_Carpet34",0);
+		PlayerPrefs.SetInt("Room_Carpet35",0);
 
 			//Ground
 
@@ -760,8 +760,8 @@ public class Set_PlayerPrefs : MonoBehaviour {
 		PlayerPrefs.SetInt("Room_Ground31",0);
 		PlayerPrefs.SetInt("Room_Ground32",0);
 		PlayerPrefs.SetInt("Room_Ground33",0);
-		PlayerPrefs.SetInt("Home_Ground34",0);
-		PlayerPrefs.SetInt("Home_Ground35",0);
+		PlayerPrefs.SetInt("Room_Ground34",0);
+		PlayerPrefs.SetInt("Room_Ground35",0);
 
 			//Wall
 

@@ -680,7 +680,7 @@ public class Set_PlayerPrefs_BER : MonoBehaviour {
 			PlayerPrefs.SetInt("Clothes_Color1BER", 1);
 			PlayerPrefs.SetInt("Clothes_Color2BER", 0);
 			PlayerPrefs.SetInt("Clothes_Color3BER", 0);
-			PlayerPrefs.SetInt("Clothes_Color4BER", 0);
+			PlayerPrefs.SetInt("Clothes_Color4BER", 1);
 			PlayerPrefs.SetInt("Clothes_Color5BER", 0);
 			PlayerPrefs.SetInt("Clothes_Color6BER", 0);
 			PlayerPrefs.SetInt("Clothes_Color7BER", 0);

@@ -665,7 +665,7 @@ public class Set_PlayerPrefs_BUL : MonoBehaviour {
 			PlayerPrefs.SetInt ("Clothes_Color1BUL", 1);
 			PlayerPrefs.SetInt ("Clothes_Color2BUL", 0);
 			PlayerPrefs.SetInt ("Clothes_Color3BUL", 0);
-			PlayerPrefs.SetInt ("Clothes_Color4BUL", 0);
+			PlayerPrefs.SetInt ("Clothes_Color4BUL", 1);
 			PlayerPrefs.SetInt ("Clothes_Color5BUL", 0);
 			PlayerPrefs.SetInt ("Clothes_Color6BUL", 0);
 			PlayerPrefs.SetInt ("Clothes_Color7BUL", 0);

@@ -667,13 +667,12 @@ public class Set_PlayerPrefs_IRI : MonoBehaviour {
 			PlayerPrefs.SetInt("Clothes_Tatoo35IRI", 0);
 			PlayerPrefs.SetInt("Clothes_Tatoo36IRI", 0);
 
-			// Skin colors have only seven entries, with just item 1 unlocked. The selected skin
-			// type above is 4, which starts locked here, so the equipped value does not depend on
-			// this flag.
+			// Skin colors have only seven entries, with items 1 and 4 unlocked; 4 is the selected
+			// skin type above.
 			PlayerPrefs.SetInt("Clothes_Color1IRI", 1);
 			PlayerPrefs.SetInt("Clothes_Color2IRI", 0);
 			PlayerPrefs.SetInt("Clothes_Color3IRI", 0);
-			PlayerPrefs.SetInt("Clothes_Color4IRI", 0);
+			PlayerPrefs.SetInt("Clothes_Color4IRI", 1);
 			PlayerPrefs.SetInt("Clothes_Color5IRI", 0);
 			PlayerPrefs.SetInt("Clothes_Color6IRI", 0);
 			PlayerPrefs.SetInt("Clothes_Color7IRI", 0);

@@ -688,11 +688,11 @@ public class Set_PlayerPrefs_LAB : MonoBehaviour {
 			PlayerPrefs.SetInt("Clothes_Tatoo35LAB",0);
 			PlayerPrefs.SetInt("Clothes_Tatoo36LAB",0);
 
-			// Color has only item 1 unlocked and 7 keys in total.
+			// Color has items 1 and 4 unlocked, 4 being the one worn at start, and 7 keys in total.
 			PlayerPrefs.SetInt("Clothes_Color1LAB",1);
 			PlayerPrefs.SetInt("Clothes_Color2LAB",0);
 			PlayerPrefs.SetInt("Clothes_Color3LAB",0);
-			PlayerPrefs.SetInt("Clothes_Color4LAB",0);
+			PlayerPrefs.SetInt("Clothes_Color4LAB",1);
 			PlayerPrefs.SetInt("Clothes_Color5LAB",0);
 			PlayerPrefs.SetInt("Clothes_Color6LAB",0);
 			PlayerPrefs.SetInt("Clothes_Color7LAB",0);

@@ -75,25 +75,25 @@ public class Tap_Timer : MonoBehaviour {
 							
 							
 							time = Mathf.Clamp(time - speed, 0.4f, 10f);
-							Invoke("Pipes", time - speed);
+							Invoke("Pipes", time);
 							
 							pipes[randomPipe].Play();
 							pipes[randomPipe].transform.FindChild("button - pipe " + randomItem).GetComponent<Animation>().Play();
 						}
 						else {
-							Pipes();
+							Invoke("Pipes", Time.deltaTime);
 						}
 					}
 					else {
-						Pipes();
+						Invoke("Pipes", Time.deltaTime);
 					}
 				}
 				else {
-					Pipes();
+					Invoke("Pipes", Time.deltaTime);
 				}
 			}
 			else{
-				Pipes();
+				Invoke("Pipes", Time.deltaTime);
 			}		
 
 		}

@@ -20,5 +20,5 @@ public partial class Cursor : MonoBehaviour
 	/// <summary>
 	/// Subtracting half the size centres the image; w / 2 is integer division, 16 for 32.
 	/// </summary>
-	public void OnGUI() => global::UnityEngine.GUI.DrawTexture(new global::UnityEngine.Rect(mouse.x + 10 - w / 2, mouse.y + 15 - h / 2, (float)w, (float)h), (Texture)cursor);
+	public void OnGUI() => global::UnityEngine.GUI.DrawTexture(new global::UnityEngine.Rect(mouse.x - w / 2, mouse.y - h / 2, (float)w, (float)h), (Texture)cursor);
 }

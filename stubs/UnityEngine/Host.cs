@@ -1,6 +1,6 @@
 // Stand-in for the engine's player loop and scene manager: the host program registers scene
 // builders, loads a scene and runs frames; this class calls the scripts' lifecycle methods by name,
-// as Unity does (Awake, Start, FixedUpdate, Update, OnGUI, invokes, coroutines, contacts, quit).
+// as Unity does (Awake, Start, FixedUpdate, Update, OnGUI, invokes, coroutines, contacts, pause, quit).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -209,6 +209,18 @@ namespace UnityEngine
 				string level = pendingLevel;
 				pendingLevel = null;
 				LoadScene(level);
+			}
+		}
+
+		/// <summary>The app goes to the background and comes back: OnApplicationPause(true), then (false).</summary>
+		public static void Pause()
+		{
+			foreach (bool paused in new[] { true, false })
+			{
+				foreach (GameObject go in objects.ToArray())
+				{
+					foreach (MonoBehaviour mb in Behaviours(go)) Call(mb, "OnApplicationPause", paused);
+				}
 			}
 		}
 
