@@ -130,14 +130,14 @@ public class Besoins_Manager : MonoBehaviour {
 	private void OnApplicationPause(bool paused) {
         if (paused)
         {
-			PlayerPrefs.SetString("sysString" + Loader.dogs, System.DateTime.Now.ToBinary().ToString());
+			GetComponent<TimeCompare>().OnApplicationQuit();
         }
         else
         {
-			// Start applies the time spent paused as TimeDiff and sets the ticks up again, so the
-			// running ones are cancelled first.
+			// TimeCompare measures the time spent paused as TimeDiff; Start applies it and sets the
+			// ticks up again, so the running ones are cancelled first.
 			CancelInvoke();
-			PlayerPrefs.SetFloat("TimeDiff" + Loader.dogs, (float)(System.DateTime.Now - System.DateTime.FromBinary(long.Parse(PlayerPrefs.GetString("sysString" + Loader.dogs)))).TotalSeconds);
+			GetComponent<TimeCompare>().Start();
 			Start();
         }
     }

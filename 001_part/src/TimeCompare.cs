@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class TimeCompare : MonoBehaviour
 {
-	void Start()
+	public void Start()
 	{
 		DateTime saved = DateTime.FromBinary(long.Parse(PlayerPrefs.GetString("sysString" + Loader.dogs)));
 		PlayerPrefs.SetFloat("TimeDiff" + Loader.dogs, (float)(DateTime.Now - saved).TotalSeconds);

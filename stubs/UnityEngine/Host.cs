@@ -215,24 +215,25 @@ namespace UnityEngine
 		/// <summary>The app goes to the background and comes back: OnApplicationPause(true), then (false).</summary>
 		public static void Pause()
 		{
-			foreach (bool paused in new[] { true, false })
-			{
-				foreach (GameObject go in objects.ToArray())
-				{
-					foreach (MonoBehaviour mb in Behaviours(go)) Call(mb, "OnApplicationPause", paused);
-				}
-			}
+			CallAll("OnApplicationPause", true);
+			CallAll("OnApplicationPause", false);
 		}
 
 		internal static void Quit()
 		{
 			if (HasQuit) return;
-			foreach (GameObject go in objects.ToArray())
-			{
-				foreach (MonoBehaviour mb in Behaviours(go)) Call(mb, "OnApplicationQuit");
-			}
+			CallAll("OnApplicationQuit");
 			PlayerPrefs.Save();
 			HasQuit = true;
+		}
+
+		/// <summary>The method on every behaviour of the active objects, enabled or not.</summary>
+		static void CallAll(string method, params object[] args)
+		{
+			foreach (GameObject go in objects.ToArray())
+			{
+				foreach (MonoBehaviour mb in Behaviours(go)) Call(mb, method, args);
+			}
 		}
 
 		static IEnumerable<MonoBehaviour> Behaviours(GameObject go)
