@@ -975,7 +975,7 @@ public class Mini_Games : MonoBehaviour
         int height = (int)(Screen.height / 1.35f);
         Destroy(picture);
         picture = new Texture2D(width, height, TextureFormat.RGB24, false);
-        picture.ReadPixels(new Rect(0, (int)(Screen.height / 8), width, height), 0, 0);
+        picture.ReadPixels(new Rect(0, Screen.height / 8, width, height), 0, 0);
         picture.Apply();
 
         foreach (Transform child in GameObject.Find("Picture").transform)
